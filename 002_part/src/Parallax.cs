@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+[Serializable]
+public partial class Parallax : MonoBehaviour
+{
+	public virtual void Start()
+	{
+		// Start captures the camera's x once as the zero point for all later travel.
+		X = Camera.main.transform.position.x;
+	}
+
+	public virtual void Update()
+	{
+		// Position is set absolutely, not added to: layer x becomes camera travel over offset,
+		// e.g. travel 10, offset 5 gives -2.
+		float num = (X - Camera.main.transform.position.x) / offset;
+		Vector3 position = transform.position;
+		float num2 = position.x = num;
+		Vector3 vector = transform.position = position;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
