@@ -5,6 +5,9 @@ using Object = UnityEngine.Object;
 [Serializable]
 public partial class Parallax : MonoBehaviour
 {
+	public float offset;
+	private float X;
+
 	public virtual void Start()
 	{
 		// Start captures the camera's x once as the zero point for all later travel.
