@@ -137,30 +137,33 @@ public static class Program
 		var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		string move = words.Length > 0 ? words[0] : "";
 		int frames = 1;
+		var a = words.Length > 1 ? GameObject.Find(words[1]) : null;
 		Input.keys.Clear();
 		if (move == "frames")
 		{
 			frames = int.Parse(words[1]);
 			Input.keys.UnionWith(words.Skip(2));
 		}
-		else if (move == "click" && HasCollider(GameObject.Find(words[1])))
-			GameObject.Find(words[1]).SendMessage("OnMouseDown", null);
+		else if (move == "click" && HasCollider(a))
+			a.SendMessage("OnMouseDown", null);
 		else if (move == "touch" || move == "leave")
 		{
-			var a = GameObject.Find(words[1]);
 			var b = words.Length > 2 ? GameObject.Find(words[2]) : GameObject.scene.Find(g => g.tag == "Player");
 			if (move == "leave")
 				contacts.Remove((a, b));
-			else if (HasCollider(a) && HasCollider(b) && (a.collider2D.isTrigger || b.collider2D.isTrigger))
-			{
-				a.SendMessage("OnTriggerEnter2D", b.collider2D);
-				b.SendMessage("OnTriggerEnter2D", a.collider2D);
-			}
 			else if (HasCollider(a) && HasCollider(b))
 			{
-				contacts.Add((a, b));
-				a.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = b });
-				b.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = a });
+				if (a.collider2D.isTrigger || b.collider2D.isTrigger)
+				{
+					a.SendMessage("OnTriggerEnter2D", b.collider2D);
+					b.SendMessage("OnTriggerEnter2D", a.collider2D);
+				}
+				else
+				{
+					contacts.Add((a, b));
+					a.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = b });
+					b.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = a });
+				}
 			}
 		}
 		for (int i = 0; i < frames && !Application.hasQuit; i++)
