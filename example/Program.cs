@@ -112,18 +112,19 @@ public static class Program
 				g.SendMessage("Start", null);
 		Send("FixedUpdate");
 		foreach (var c in contacts.ToArray())
-		{
 			if (c.a && c.b)
-			{
-				c.a.SendMessage("OnCollisionStay2D", new Collision2D { gameObject = c.b });
-				c.b.SendMessage("OnCollisionStay2D", new Collision2D { gameObject = c.a });
-			}
-		}
+				Collide("OnCollisionStay2D", c.a, c.b);
 		Send("Update");
 		GUI.drawn.Clear();
 		Send("OnGUI");
 		if (Application.levelToLoad != null)
 			Load(Application.levelToLoad);
+	}
+
+	static void Collide(string methodName, GameObject a, GameObject b)
+	{
+		a.SendMessage(methodName, new Collision2D { gameObject = b });
+		b.SendMessage(methodName, new Collision2D { gameObject = a });
 	}
 
 	static bool HasCollider(GameObject g)
@@ -161,8 +162,7 @@ public static class Program
 				else
 				{
 					contacts.Add((a, b));
-					a.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = b });
-					b.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = a });
+					Collide("OnCollisionEnter2D", a, b);
 				}
 			}
 		}
@@ -178,11 +178,14 @@ public static class Program
 		foreach (var g in GameObject.scene)
 		{
 			string s = "  " + g.name + " " + g.transform.position;
-			if (g.GetComponent<Rigidbody2D>() != null)
-				s += " facing " + g.transform.eulerAngles.y + " velocity " + (Vector3)g.GetComponent<Rigidbody2D>().velocity;
-			if (g.GetComponent<Animator>() != null)
-				s += " Speed " + g.GetComponent<Animator>().GetFloat("Speed");
-			if (g.GetComponent<ParticleSystem>() != null && g.GetComponent<ParticleSystem>().isPlaying)
+			var body = g.GetComponent<Rigidbody2D>();
+			var animator = g.GetComponent<Animator>();
+			var particles = g.GetComponent<ParticleSystem>();
+			if (body != null)
+				s += " facing " + g.transform.eulerAngles.y + " velocity " + (Vector3)body.velocity;
+			if (animator != null)
+				s += " Speed " + animator.GetFloat("Speed");
+			if (particles != null && particles.isPlaying)
 				s += " playing";
 			if (g.collider2D != null && !g.collider2D.enabled)
 				s += " collider off";
