@@ -18,10 +18,9 @@ public partial class Parallax : MonoBehaviour
 	{
 		// Position is set absolutely, not added to: layer x becomes camera travel over offset,
 		// e.g. travel 10, offset 5 gives -2.
-		float num = (X - Camera.main.transform.position.x) / offset;
 		Vector3 position = transform.position;
-		float num2 = position.x = num;
-		Vector3 vector = transform.position = position;
+		position.x = (X - Camera.main.transform.position.x) / offset;
+		transform.position = position;
 	}
 
 	public virtual void Main()
